@@ -37,6 +37,7 @@ public class BoxManger : MonoBehaviour
         });
         open_menu_Button.onClick.AddListener(() =>
         {
+            BoxItemPanel.SetActive(true);
         });
     }
 
