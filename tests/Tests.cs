@@ -6,19 +6,21 @@ public class Tests
     public void ScrollZoomsAroundTheMouseAndNoScrollLeavesTheArea()
     {
         var program = new Program();
-        Assert.Equal("scale (0.9, 0.9, 0.9) position (80, 60, 0)", program.Handle("scroll 0.1 400 300"));
-        Assert.Equal("scale (0.9, 0.9, 0.9) position (80, 60, 0)", program.Handle("scroll 0 10 10"));
+        Assert.Equal("scale (0.9, 0.9, 0.9) position (40, 30, 0)", program.Handle("scroll 0.1 400 300"));
+        Assert.Equal("scale (0.81, 0.81, 0.81) position (76, 57, 0)", program.Handle("scroll 0.1 400 300"));
+        Assert.Equal("scale (0.81, 0.81, 0.81) position (76, 57, 0)", program.Handle("scroll 0 10 10"));
     }
 
     [Fact]
-    public void ZoomMinAndMaxBoundEachStepNotTheTotal()
+    public void ZoomMinAndMaxBoundTheZoomLevel()
     {
         var program = new Program();
         program.Handle("scroll 1 400 300");
         program.Handle("scroll 1 400 300");
-        Assert.Equal(0.0625f, program.zoomArea.localScale.x);
-        program.Handle("scroll -9 400 300");
         Assert.Equal(0.25f, program.zoomArea.localScale.x);
+        program.Handle("scroll -9 400 300");
+        program.Handle("scroll -9 400 300");
+        Assert.Equal(4f, program.zoomArea.localScale.x);
     }
 
     [Fact]

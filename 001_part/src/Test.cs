@@ -15,15 +15,11 @@ public class Test : MonoBehaviour {
             var corners = new Vector3[4];
             zoomArea.GetWorldCorners(corners);
 
-            Vector3 relative = zoomArea.InverseTransformPoint(mousePos);
-            // Shifts the point so it is measured from the rect's lower-left corner rather than the
-            // pivot.
-            relative.x += zoomArea.pivot.x * zoomArea.rect.width;
-            relative.y += zoomArea.pivot.y * zoomArea.rect.height;
+            // The mouse measured from the pivot, which the scale is about, in the parent's units.
+            Vector3 relative = zoomArea.InverseTransformPoint(mousePos) * zoomArea.localScale.x;
 
-            // The clamp bounds this step's multiplier, not the accumulated localScale, so repeated
-            // scrolling can pass zoomMin or zoomMax. Example: scroll 0.1 at speed 1 gives 0.9.
-            float scale = Mathf.Clamp(1.0f - scroll * zoomSpeed, zoomMin, zoomMax);
+            // The clamp bounds the zoom level reached. Example: scroll 0.1 at speed 1 gives 0.9.
+            float scale = Mathf.Clamp(zoomArea.localScale.x * (1.0f - scroll * zoomSpeed), zoomMin, zoomMax) / zoomArea.localScale.x;
             zoomArea.localScale *= scale;
             Vector3 newPos = zoomArea.localPosition + relative * (1.0f - scale);
             zoomArea.localPosition = newPos;
