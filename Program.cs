@@ -20,8 +20,6 @@ public class Program
     public Program()
     {
         zoomArea = new GameObject("zoomArea").AddComponent<RectTransform>();
-        zoomArea.pivot = new Vector2(0.5f, 0.5f);
-        zoomArea.rect = new Rect { width = 800, height = 600 };
         new GameObject("zoom").AddComponent<Test>().zoomArea = zoomArea;
 
         var box = new GameObject("box");

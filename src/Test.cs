@@ -11,9 +11,7 @@ public class Test : MonoBehaviour {
     void Update() {
         float scroll = Input.GetAxis("Mouse ScrollWheel");
         if (scroll != 0f) {
-            var mousePos = (Vector2)Input.mousePosition;
-            var corners = new Vector3[4];
-            zoomArea.GetWorldCorners(corners);
+            var mousePos = Input.mousePosition;
 
             // The mouse measured from the pivot, which the scale is about, in the parent's units.
             Vector3 relative = zoomArea.InverseTransformPoint(mousePos) * zoomArea.localScale.x;
@@ -21,8 +19,7 @@ public class Test : MonoBehaviour {
             // The clamp bounds the zoom level reached. Example: scroll 0.1 at speed 1 gives 0.9.
             float scale = Mathf.Clamp(zoomArea.localScale.x * (1.0f - scroll * zoomSpeed), zoomMin, zoomMax) / zoomArea.localScale.x;
             zoomArea.localScale *= scale;
-            Vector3 newPos = zoomArea.localPosition + relative * (1.0f - scale);
-            zoomArea.localPosition = newPos;
+            zoomArea.localPosition += relative * (1.0f - scale);
         }
     }
 }

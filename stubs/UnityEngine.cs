@@ -28,14 +28,6 @@ namespace UnityEngine.UI
 
 namespace UnityEngine
 {
-    public struct Vector2
-    {
-        public float x, y;
-        public Vector2(float x, float y) { this.x = x; this.y = y; }
-        public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y);
-        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-    }
-
     public struct Vector3
     {
         public float x, y, z;
@@ -50,8 +42,6 @@ namespace UnityEngine
         public static Vector3 operator *(Vector3 a, float f) => new Vector3(a.x * f, a.y * f, a.z * f);
         public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
     }
-
-    public struct Rect { public float width, height; }
 
     public static class Mathf
     {
@@ -116,18 +106,7 @@ namespace UnityEngine
             (point.y - position.y) / localScale.y, (point.z - position.z) / localScale.z);
     }
 
-    public class RectTransform : Transform
-    {
-        public Vector2 pivot;
-        public Rect rect;
-
-        public void GetWorldCorners(Vector3[] corners)
-        {
-            for (int i = 0; i < 4; i++)
-                corners[i] = position + new Vector3((i / 2 - pivot.x) * rect.width * localScale.x,
-                    ((i + 1) / 2 % 2 - pivot.y) * rect.height * localScale.y);
-        }
-    }
+    public class RectTransform : Transform { }
 
     public class MonoBehaviour : Component
     {
